@@ -1,0 +1,186 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace ZenvaVex.CustomControl
+{
+    public partial class cctLabel : System.Windows.Forms.UserControl
+    {
+
+        private string m_strCaption;
+        private string m_strPeriod;
+        private int[] m_intCharctorWidth; //文字列を構成する個々の文字の幅
+        private int m_intCaptionWidth; //文字スペース、個々の文字列の幅をbyte数で管理する
+        private int[] m_intCharByte;
+        private bool m_blnJustification;
+        public cctLabel() : base()
+        {
+            Resize += cctLabel_Resize;
+
+            m_blnJustification = false;
+
+            // この呼び出しはデザイナーで必要です。
+            InitializeComponent();
+
+            lblCaption.AutoSize = true;
+            lblCaption.Text = this.Name;
+            lblCaption.Top = 0;
+            lblCaption.Left = 0;
+
+            Width = lblCaption.Width;
+            Height = lblCaption.Height;
+
+            //文字列調整はキャプションがセットされたときのみ有効にする
+            m_blnJustification = true;
+        }
+
+        public string Caption
+        {
+            get
+            {
+                return m_strCaption;
+            }
+            set
+            {
+                m_strCaption = value;
+                msub_setJustification();
+            }
+        }
+
+        //キャプションフォント
+        public Font CaptionFont
+        {
+            get
+            {
+                return Font;
+            }
+            set
+            {
+                Font = value;
+                msub_setJustification();
+            }
+        }
+
+        public bool Justification
+        {
+            get
+            {
+                return m_blnJustification;
+            }
+            set
+            {
+                m_blnJustification = value;
+                msub_setJustification();
+            }
+        }
+
+
+        //======================================================
+        //機　　能：文字の間のスペースの調整を行う
+        //引　　数：なし
+        //戻り値　：なし
+        //======================================================
+        private void msub_setJustification()
+        {
+            if (m_strCaption is null)
+                m_strCaption = "cctLabel";
+            //入力された文字列を構成するすべての文字の幅を取得する
+            object xLabel;
+            int j, TotalChrWidth, TotalSpaceWidth, i;
+            Label[] aryLabel;
+            string strSPace;
+            string[] aryCheckString;
+
+            Color objBackColor = default;
+            var tmpFont = Font;
+            var strCAPTION = m_strCaption;
+            if (m_blnJustification)
+            {
+                //キャプションの情報を取得
+                lblCaption.BackColor = BackColor;
+                lblCaption.ForeColor = BackColor;
+                lblCaption.Font = tmpFont;
+                lblCaption.Text = strCAPTION;
+                m_intCaptionWidth = lblCaption.Width;
+
+
+                //文字列を各文字に分割 スペース用配列を作成
+                TotalChrWidth = 0;
+                TotalSpaceWidth = 0;
+                var CaptionSpace = 0d;
+                aryCheckString = null;
+                aryCheckString = new string[strCAPTION.Length - 1 + 1];
+                int stop;
+                m_intCharctorWidth = new int[strCAPTION.Length - 1 + 1];
+                m_intCharByte = new int[strCAPTION.Length - 1 + 1];
+                stop = strCAPTION.Length - 1;
+                for (i = 0; i <= stop; i++)
+                {
+                    strSPace = "";
+                    for (j = 0, stop = strCAPTION.Length - 1; j <= stop; j++)
+                    {
+                        if (i != j)
+                            strSPace += strCAPTION.Substring(j, 1);
+                    }
+                    lblCaption.Text = strSPace;
+                    aryCheckString[i] = strCAPTION.Substring(i, 1);
+                    m_intCharctorWidth[i] = m_intCaptionWidth - lblCaption.Width;
+                    TotalChrWidth += m_intCharctorWidth[i];
+                    m_intCharByte[i] = gbas_Module.LenB(aryCheckString[i]);
+                }
+                lblCaption.Top = lblCaption.Height ;
+
+                //調整値を計算する
+                Height = lblCaption.Height ;
+                TotalSpaceWidth = Width - TotalChrWidth - 2;
+
+                CaptionSpace = (double)TotalSpaceWidth / (strCAPTION.Length - 1);
+
+                //文字格納用のラベルを作る前にすでに作られたラベルをすべて非表示にする
+                foreach (Control currentXLabel in Controls)
+                {
+                    xLabel = currentXLabel;
+                    ((Label)xLabel).Hide();
+
+                }
+
+                //文字格納用のラベルをキャプションのサイズ分だけ用意する
+                aryLabel = new Label[strCAPTION.Length - 1 + 1];
+                double lngPixel = 0;
+
+                stop = strCAPTION.Length - 1;
+                for (i = 0; i <= stop; i++)
+                {
+                    //文字格納用のラベルをキャプションのサイズ分だけ用意する
+                    aryLabel[i] = new Label();
+                    aryLabel[i].AutoSize = true;
+                    aryLabel[i].Name = "objLabel" + i.ToString();
+                    aryLabel[i].Text = aryCheckString[i];
+                    aryLabel[i].Top = 0;
+                    aryLabel[i].BackColor = objBackColor;
+                    if (i > 0)
+                    {
+                        lngPixel += m_intCharctorWidth[i - 1] + CaptionSpace;
+                    }
+
+                    aryLabel[i].Left = (int)System.Math.Round(lngPixel);
+                    Controls.Add(aryLabel[i]);
+                }
+            }
+            else
+            {
+                lblCaption.Text = strCAPTION;
+                lblCaption.Font = tmpFont;
+                lblCaption.BackColor = BackColor;
+                lblCaption.Top = 0;
+                lblCaption.Left = 0;
+
+            }
+        }
+
+        private void cctLabel_Resize(object sender, EventArgs e)
+        {
+            msub_setJustification();
+        }
+    }
+}
