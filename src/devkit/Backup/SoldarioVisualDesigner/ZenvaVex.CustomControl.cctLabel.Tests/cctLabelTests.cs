@@ -72,6 +72,24 @@ namespace ZenvaVex.CustomControl
         }
 
         [Fact]
+        public void Justification_FalseShowsThePlainCaptionAndTrueSpreadsItAgain()
+        {
+            using (var frm = new Form())
+            {
+                var lbl = mfnc_showLabel(frm, 300);
+                lbl.Caption = "Plain";
+                lbl.Justification = false;
+                var objCaption = Assert.Single(mfnc_visibleLabels(lbl));
+                Assert.Equal("lblCaption", objCaption.Name);
+                Assert.Equal("Plain", objCaption.Text);
+                Assert.Equal(Point.Empty, objCaption.Location);
+                Assert.Equal(lbl.ForeColor, objCaption.ForeColor);
+                lbl.Justification = true;
+                msub_assertSpread(lbl, "Plain");
+            }
+        }
+
+        [Fact]
         public void Resize_LaysTheCharactersOutToTheNewWidth()
         {
             using (var frm = new Form())

@@ -175,6 +175,11 @@ namespace ZenvaVex.CustomControl
                 lblCaption.Top = 0;
                 lblCaption.Left = 0;
 
+                //文字格納用のラベルを非表示にし、キャプションをそのまま表示する
+                foreach (Control currentXLabel in Controls)
+                    currentXLabel.Hide();
+                lblCaption.ForeColor = ForeColor;
+                lblCaption.Show();
             }
         }
 
