@@ -101,5 +101,14 @@ namespace ZenvaVex.CustomControl
             }
         }
 
+        [Fact]
+        public void ToolboxBitmap_IsEmbeddedAs16x16Bitmap()
+        {
+            using (var stmBitmap = typeof(cctLabel).Assembly.GetManifestResourceStream(typeof(cctLabel), "cctLabel.bmp"))
+            using (var bmp = new Bitmap(stmBitmap))
+            {
+                Assert.Equal(new Size(16, 16), bmp.Size);
+            }
+        }
     }
 }
