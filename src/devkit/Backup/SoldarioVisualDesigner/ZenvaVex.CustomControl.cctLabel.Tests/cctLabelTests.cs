@@ -98,6 +98,8 @@ namespace ZenvaVex.CustomControl
                 lbl.Caption = "氏名";
                 lbl.Width = 300;
                 msub_assertSpread(lbl, "氏名");
+                //前の文字格納用ラベルは残らず、lblCaption と2文字分だけになる
+                Assert.Equal(3, lbl.Controls.Count);
             }
         }
 

@@ -143,6 +143,10 @@ namespace ZenvaVex.CustomControl
                     ((Label)xLabel).Hide();
 
                 }
+                //前に作った文字格納用のラベルは破棄する
+                for (i = Controls.Count - 1; i >= 0; i--)
+                    if (Controls[i] != lblCaption)
+                        Controls[i].Dispose();
 
                 //文字格納用のラベルをキャプションのサイズ分だけ用意する
                 aryLabel = new Label[strCAPTION.Length - 1 + 1];
