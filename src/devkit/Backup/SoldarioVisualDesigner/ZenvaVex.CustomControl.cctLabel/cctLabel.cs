@@ -85,21 +85,19 @@ namespace ZenvaVex.CustomControl
             if (m_strCaption is null)
                 m_strCaption = "cctLabel";
             //入力された文字列を構成するすべての文字の幅を取得する
-            object xLabel;
             int j, TotalChrWidth, TotalSpaceWidth, i;
             Label[] aryLabel;
             string strSPace;
             string[] aryCheckString;
 
             Color objBackColor = default;
-            var tmpFont = Font;
             var strCAPTION = m_strCaption;
             if (m_blnJustification)
             {
                 //キャプションの情報を取得
                 lblCaption.BackColor = BackColor;
                 lblCaption.ForeColor = BackColor;
-                lblCaption.Font = tmpFont;
+                lblCaption.Font = Font;
                 lblCaption.Text = strCAPTION;
                 m_intCaptionWidth = lblCaption.Width;
 
@@ -108,16 +106,13 @@ namespace ZenvaVex.CustomControl
                 TotalChrWidth = 0;
                 TotalSpaceWidth = 0;
                 var CaptionSpace = 0d;
-                aryCheckString = null;
                 aryCheckString = new string[strCAPTION.Length - 1 + 1];
-                int stop;
                 m_intCharctorWidth = new int[strCAPTION.Length - 1 + 1];
                 m_intCharByte = new int[strCAPTION.Length - 1 + 1];
-                stop = strCAPTION.Length - 1;
-                for (i = 0; i <= stop; i++)
+                for (i = 0; i < strCAPTION.Length; i++)
                 {
                     strSPace = "";
-                    for (j = 0, stop = strCAPTION.Length - 1; j <= stop; j++)
+                    for (j = 0; j < strCAPTION.Length; j++)
                     {
                         if (i != j)
                             strSPace += strCAPTION.Substring(j, 1);
@@ -137,10 +132,9 @@ namespace ZenvaVex.CustomControl
                 CaptionSpace = (double)TotalSpaceWidth / (strCAPTION.Length - 1);
 
                 //文字格納用のラベルを作る前にすでに作られたラベルをすべて非表示にする
-                foreach (Control currentXLabel in Controls)
+                foreach (Control xLabel in Controls)
                 {
-                    xLabel = currentXLabel;
-                    ((Label)xLabel).Hide();
+                    xLabel.Hide();
 
                 }
                 //前に作った文字格納用のラベルは破棄する
@@ -152,8 +146,7 @@ namespace ZenvaVex.CustomControl
                 aryLabel = new Label[strCAPTION.Length - 1 + 1];
                 double lngPixel = 0;
 
-                stop = strCAPTION.Length - 1;
-                for (i = 0; i <= stop; i++)
+                for (i = 0; i < strCAPTION.Length; i++)
                 {
                     //文字格納用のラベルをキャプションのサイズ分だけ用意する
                     aryLabel[i] = new Label();
@@ -174,14 +167,14 @@ namespace ZenvaVex.CustomControl
             else
             {
                 lblCaption.Text = strCAPTION;
-                lblCaption.Font = tmpFont;
+                lblCaption.Font = Font;
                 lblCaption.BackColor = BackColor;
                 lblCaption.Top = 0;
                 lblCaption.Left = 0;
 
                 //文字格納用のラベルを非表示にし、キャプションをそのまま表示する
-                foreach (Control currentXLabel in Controls)
-                    currentXLabel.Hide();
+                foreach (Control xLabel in Controls)
+                    xLabel.Hide();
                 lblCaption.ForeColor = ForeColor;
                 lblCaption.Show();
             }
