@@ -106,9 +106,9 @@ namespace ZenvaVex.CustomControl
                 TotalChrWidth = 0;
                 TotalSpaceWidth = 0;
                 var CaptionSpace = 0d;
-                aryCheckString = new string[strCAPTION.Length - 1 + 1];
-                m_intCharctorWidth = new int[strCAPTION.Length - 1 + 1];
-                m_intCharByte = new int[strCAPTION.Length - 1 + 1];
+                aryCheckString = new string[strCAPTION.Length];
+                m_intCharctorWidth = new int[strCAPTION.Length];
+                m_intCharByte = new int[strCAPTION.Length];
                 for (i = 0; i < strCAPTION.Length; i++)
                 {
                     strSPace = "";
@@ -143,7 +143,7 @@ namespace ZenvaVex.CustomControl
                         Controls[i].Dispose();
 
                 //文字格納用のラベルをキャプションのサイズ分だけ用意する
-                aryLabel = new Label[strCAPTION.Length - 1 + 1];
+                aryLabel = new Label[strCAPTION.Length];
                 double lngPixel = 0;
 
                 for (i = 0; i < strCAPTION.Length; i++)
