@@ -87,7 +87,7 @@ namespace ZenvaVex.CustomControl
             //入力された文字列を構成するすべての文字の幅を取得する
             int j, TotalChrWidth, TotalSpaceWidth, i;
             Label[] aryLabel;
-            string strSPace;
+            string strWithoutChar;
             string[] aryCheckString;
 
             Color objBackColor = default;
@@ -111,13 +111,13 @@ namespace ZenvaVex.CustomControl
                 m_intCharByte = new int[strCAPTION.Length];
                 for (i = 0; i < strCAPTION.Length; i++)
                 {
-                    strSPace = "";
+                    strWithoutChar = "";
                     for (j = 0; j < strCAPTION.Length; j++)
                     {
                         if (i != j)
-                            strSPace += strCAPTION.Substring(j, 1);
+                            strWithoutChar += strCAPTION.Substring(j, 1);
                     }
-                    lblCaption.Text = strSPace;
+                    lblCaption.Text = strWithoutChar;
                     aryCheckString[i] = strCAPTION.Substring(i, 1);
                     m_intCharctorWidth[i] = m_intCaptionWidth - lblCaption.Width;
                     TotalChrWidth += m_intCharctorWidth[i];
@@ -144,7 +144,7 @@ namespace ZenvaVex.CustomControl
 
                 //文字格納用のラベルをキャプションのサイズ分だけ用意する
                 aryLabel = new Label[strCAPTION.Length];
-                double lngPixel = 0;
+                double dblPixel = 0;
 
                 for (i = 0; i < strCAPTION.Length; i++)
                 {
@@ -157,10 +157,10 @@ namespace ZenvaVex.CustomControl
                     aryLabel[i].BackColor = objBackColor;
                     if (i > 0)
                     {
-                        lngPixel += m_intCharctorWidth[i - 1] + CaptionSpace;
+                        dblPixel += m_intCharctorWidth[i - 1] + CaptionSpace;
                     }
 
-                    aryLabel[i].Left = (int)System.Math.Round(lngPixel);
+                    aryLabel[i].Left = (int)System.Math.Round(dblPixel);
                     Controls.Add(aryLabel[i]);
                 }
             }
