@@ -19,8 +19,7 @@ namespace ZenvaVex.CustomControl
             byte[] bytRslt;
             var enc = Encoding.GetEncoding("Shift_JIS");
             bytRslt = enc.GetBytes(stTarget);
-            var TargetString = enc.GetString(bytRslt, iStart - 1, bytRslt.Length - iStart + 1);
-            return TargetString;
+            return enc.GetString(bytRslt, iStart - 1, bytRslt.Length - iStart + 1);
         }
 
         public static string MidB(string stTarget, int iStart, int iByteSize)
@@ -44,11 +43,8 @@ namespace ZenvaVex.CustomControl
             string ret;
             int i;
             ret = "";
-            {
-                var forEndVariable = intNumber;
-                for (i = 1; i <= forEndVariable; i++)
-                    ret += strValue;
-            }
+            for (i = 1; i <= intNumber; i++)
+                ret += strValue;
             return ret;
         }
     }
